@@ -27,17 +27,25 @@ namespace GALREVAN.BaseService.Tests
         [InlineData(0, "abc")]
         [InlineData(1, "1.5")]
         [InlineData(2, "")]
-        [InlineData(3, "")]
+        [InlineData(3, "True")]
         [InlineData(4, "")]
+        [InlineData(5, "03/04/2024 10:20:30")]
+        [InlineData(6, "3")]
         public void ConvertCellValueToString_ReadsEachCellType(int column, string expected)
         {
             CultureInfo.CurrentCulture = new CultureInfo("en-US");
-            // Columns: string, numeric, blank, boolean, and none at 4.
+            // Columns: string, numeric, blank, boolean, none at 4, date-formatted numeric, formula.
             IRow row = new XSSFWorkbook().CreateSheet().CreateRow(0);
             row.CreateCell(0).SetCellValue("abc");
             row.CreateCell(1).SetCellValue(1.5);
             row.CreateCell(2);
             row.CreateCell(3).SetCellValue(true);
+            ICell date = row.CreateCell(5);
+            date.SetCellValue(new System.DateTime(2024, 4, 3, 10, 20, 30));
+            date.CellStyle = row.Sheet.Workbook.CreateCellStyle();
+            date.CellStyle.DataFormat = 14;
+            row.CreateCell(6).SetCellFormula("B1*2");
+            row.Sheet.Workbook.GetCreationHelper().CreateFormulaEvaluator().EvaluateAll();
             Assert.Equal(expected, Helper.ConvertCellValueToString(row.GetCell(column)));
         }
     }

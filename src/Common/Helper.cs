@@ -52,20 +52,27 @@ namespace GALREVAN.BaseService.Common
             if (cell is null) return string.Empty;
 
             string cellValue;
-            switch (cell.CellType)
+            // A formula cell is read by the type of its cached result.
+            switch (cell.CellType == CellType.Formula ? cell.CachedFormulaResultType : cell.CellType)
             {
                 case CellType.String:
                     cellValue = cell.StringCellValue;
                     break;
                 case CellType.Numeric:
-                    // Date-formatted cells are numeric too, so they come back as the serial number
-                    // text in the current culture.
-                    cellValue = cell.NumericCellValue.ToString();
+                    // Date-formatted cells are numeric too; they come back as dd/MM/yyyy HH:mm:ss text,
+                    // which TryParseDateTime reads.
+                    if (DateUtil.IsCellDateFormatted(cell))
+                        cellValue = cell.DateCellValue.Value.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+                    else
+                        cellValue = cell.NumericCellValue.ToString();
+                    break;
+                case CellType.Boolean:
+                    cellValue = cell.BooleanCellValue.ToString();
                     break;
                 case CellType.Blank:
                     cellValue = string.Empty;
                     break;
-                // Formula, boolean and error cells yield empty text.
+                // Error cells yield empty text.
                 default:
                     cellValue = string.Empty;
                     break;
